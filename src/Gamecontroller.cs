@@ -415,7 +415,7 @@ public class Gamecontroller : MonoBehaviour {
         {
 
 
-            GameObject[] Buttons2 = GameObject.FindGameObjectsWithTag("image");
+            Buttons2 = GameObject.FindGameObjectsWithTag("image");
             foreach (GameObject image in Buttons2)
             {
                 image.SetActive(false);
@@ -513,7 +513,7 @@ public class Gamecontroller : MonoBehaviour {
         {
 
 
-            GameObject[] Buttons2 = GameObject.FindGameObjectsWithTag("image");
+            Buttons2 = GameObject.FindGameObjectsWithTag("image");
             foreach (GameObject image in Buttons2)
             {
                 image.SetActive(false);
@@ -608,7 +608,7 @@ public class Gamecontroller : MonoBehaviour {
         {
 
 
-            GameObject[] Buttons2 = GameObject.FindGameObjectsWithTag("image");
+            Buttons2 = GameObject.FindGameObjectsWithTag("image");
             foreach (GameObject image in Buttons2)
             {
                 image.SetActive(false);
@@ -702,7 +702,7 @@ public class Gamecontroller : MonoBehaviour {
         {
 
 
-            GameObject[] Buttons2 = GameObject.FindGameObjectsWithTag("image");
+            Buttons2 = GameObject.FindGameObjectsWithTag("image");
             foreach (GameObject image in Buttons2)
             {
                 image.SetActive(false);

@@ -21,10 +21,10 @@ public class NewBehaviourScript : MonoBehaviour
     public Text lvl2t;
     public Text lvl2dogru;
     public Text lvl2yanls;
-    Text lvl3d;
-    Text lvl3t;
-    Text lvl4d;
-    Text lvl4t;
+    public Text lvl3d;
+    public Text lvl3t;
+    public Text lvl4d;
+    public Text lvl4t;
     //logic
     public Text lvl5d;
     public Text lvl5t;
