@@ -134,7 +134,7 @@ public static class Program
                 line += " \"" + text.text + "\"";
             Image image = o.GetComponent<Image>();
             if (image != null && image.fillAmount < 1)
-                line += " fill " + image.fillAmount.ToString("0.00", CultureInfo.InvariantCulture);
+                line += " fill " + (Math.Floor(image.fillAmount * 100) / 100).ToString("0.00", CultureInfo.InvariantCulture);
             if (image != null && image.color.a == 0)
                 line += " hidden";
             Button button = o.GetComponent<Button>();

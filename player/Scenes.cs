@@ -2,7 +2,6 @@
 // fields, wired by name as the editor wires them. Pictures are blank sprites.
 using System;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -14,6 +13,10 @@ public static class Scenes
         Engine.scenes["mainmenu"] = Mainmenu;
         Engine.scenes["mainmenu2"] = Mainmenu2;
         Engine.scenes["sonuc"] = Sonuc;
+        Engine.scenes["Level1"] = Level1;
+        Engine.scenes["Level2"] = Level2;
+        Engine.scenes["Level3"] = Level3;
+        Engine.scenes["Level4"] = Level4;
     }
 
     static void Mainmenu()
@@ -64,6 +67,109 @@ public static class Scenes
         Buttons(result, root, "nextScene", "okbtn", "facebtn");
     }
 
+    static void Level1()
+    {
+        GameObject controller = Make("Gamecontroller");
+        controller.AddComponent<BoxCollider2D>();
+        Gamecontroller game = controller.AddComponent<Gamecontroller>();
+        Hud(game);
+        game.objectPool = new GameObject[10];
+        for (int k = 0; k < 10; k++)
+        {
+            GameObject tile = game.objectPool[k] = Make("tile" + k, tag: "image", active: false);
+            tile.AddComponent<Image>();
+            tile.AddComponent<BoxCollider2D>();
+            tile.AddComponent<tiklanma>();
+        }
+    }
+
+    static void Level2()
+    {
+        GameObject controller = Make("Controller");
+        controller.AddComponent<BoxCollider>();
+        level2 game = controller.AddComponent<level2>();
+        Hud(game);
+        game.objectPool = new GameObject[10];
+        game.objectPool2 = new GameObject[10];
+        for (int k = 0; k < 10; k++)
+        {
+            game.objectPool[k] = Make("picture" + k, tag: "image", active: false);
+            game.objectPool[k].AddComponent<Image>().sprite = new Sprite { name = "picture" + k };
+        }
+        for (int k = 0; k < 10; k++)
+        {
+            game.objectPool2[k] = Press("Image" + k, Handler(game, "buton" + k), tag: "alt", active: false);
+            game.objectPool2[k].AddComponent<Image>().sprite = game.objectPool[k].GetComponent<Image>().sprite;
+        }
+        game.panel = Make("panel", tag: "panel");
+        game.panel.AddComponent<BoxCollider2D>();
+        GameObject gate = Make("gecis");
+        gate.AddComponent<BoxCollider2D>();
+        Labels(gate.AddComponent<gecis>(), gate, "starttext");
+    }
+
+    static void Level3()
+    {
+        level3yeni game = Make("level3yeni").AddComponent<level3yeni>();
+        Hud(game);
+        for (int n = 1; n <= 3; n++)
+        {
+            string suffix = n == 1 ? "" : n.ToString();
+            GameObject stage = Make("bolum" + n, active: n == 1);
+            Set(game, "bolum" + n, stage);
+            Set(game, "yuvarlak" + suffix, Circles(stage, 2 * n + 3));
+            string[] rows = { "altbir", "altiki", "altuc" };
+            for (int r = 1; r <= 3; r++)
+                Set(game, rows[r - 1] + suffix, Circles(Press(n.ToString() + r, Handler(game, "alt" + n + r), stage), 2 * n + 3));
+        }
+    }
+
+    static GameObject[] Circles(GameObject parent, int count) => Enumerable.Range(0, count).Select(k => Make("circle" + k, parent, "image", false)).ToArray();
+
+    static void Level4()
+    {
+        level4 game = Make("level4").AddComponent<level4>();
+        Hud(game);
+        game.bolum1 = Make("bolum1");
+        Press("Image (3)", game.buton1, game.bolum1, "alt");
+        game.blm12 = Press("Image (4)", game.buton2, game.bolum1, "alt");
+        Press("Image (5)", game.buton3, game.bolum1, "alt");
+        int[] counts = { 0, 0, 5, 7, 5 };
+        for (int n = 2; n <= 4; n++)
+        {
+            GameObject stage = Make("bolum" + n, active: false);
+            Set(game, "bolum" + n, stage);
+            for (int k = 1; k <= counts[n]; k++)
+            {
+                string item = "blm" + n + k;
+                Set(game, item, Press(item, Handler(game, "buton" + item), stage, "alt"));
+            }
+        }
+    }
+
+    /// <summary>
+    /// The HUD that every level's fields name: its texts, a gameover text, the time bar, the empty
+    /// wrong and right bars (the right one with its sound), and 60 s on the clock.
+    /// </summary>
+    static void Hud(MonoBehaviour level)
+    {
+        Labels(level, null, "sayactext", "puan", "winpuan", "starttext", "Starttext");
+        Label("gameover");
+        Set(level, "fill", Make("fill").AddComponent<Image>());
+        Image yanlis = Make("yanlis").AddComponent<Image>();
+        yanlis.fillAmount = 0;
+        Set(level, "yanlis", yanlis);
+        GameObject ok = Make("ok");
+        ok.AddComponent<AudioSource>();
+        Image okBar = ok.AddComponent<Image>();
+        okBar.fillAmount = 0;
+        Set(level, "ok", okBar);
+        Set(level, "timeRemaining", 60f);
+    }
+
+    /// <summary>Sets the script's public field of that name, when it has one.</summary>
+    static void Set(MonoBehaviour script, string field, object value) => script.GetType().GetField(field)?.SetValue(script, value);
+
     static GameObject Make(string name, GameObject parent = null, string tag = "Untagged", bool active = true)
     {
         GameObject o = new GameObject(name) { tag = tag };
@@ -94,7 +200,7 @@ public static class Scenes
     /// <summary>Texts named as those of the script's public fields that exist, set on them.</summary>
     static void Labels(MonoBehaviour script, GameObject parent, params string[] fields)
     {
-        foreach (FieldInfo field in fields.Select(script.GetType().GetField).Where(field => field != null))
-            field.SetValue(script, Label(field.Name, parent));
+        foreach (string field in fields.Where(field => script.GetType().GetField(field) != null))
+            Set(script, field, Label(field, parent));
     }
 }

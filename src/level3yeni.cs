@@ -204,6 +204,7 @@ public class level3yeni : MonoBehaviour
         else
         {
             seviye1();
+            return;
         }
 
         // Two candidate rows showing the same pattern also cause a rebuild, so the three rows
@@ -211,10 +212,10 @@ public class level3yeni : MonoBehaviour
         if (sec2alt == sec2alt2  && sec3alt == sec3alt2) {
             seviye1();
         }
-        if (sec2alt == sec2alt3 && sec3alt == sec3alt3) {
+        else if (sec2alt == sec2alt3 && sec3alt == sec3alt3) {
             seviye1();
         }
-        if (sec2alt2 == sec2alt3 && sec3alt2 == sec3alt3) {
+        else if (sec2alt2 == sec2alt3 && sec3alt2 == sec3alt3) {
             seviye1();
         }
     }

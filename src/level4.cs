@@ -261,8 +261,8 @@ public class level4 : MonoBehaviour
 
         }
 
-        // The last stage ends the level on the first judgement, right or wrong, by saving and
-        // loading the result scene.
+        // The last stage ends the level on its judgement by saving and loading the result scene:
+        // a right answer once its bar has filled and its points are added, a wrong one at once.
         if (dort == true)
         {
             uc = false;
@@ -275,12 +275,6 @@ public class level4 : MonoBehaviour
                 {
 
                     Debug.Log("doğru");
-                    GameObject.Find("gameover").GetComponent<Text>().enabled = true;
-                    // "blm" records which level the result screen is showing, and "score4" holds
-                    // this level's score.
-                    PlayerPrefs.SetInt("blm", 4);
-                    PlayerPrefs.SetInt("score4", score);
-                    SceneManager.LoadScene("sonuc");
                     winpuan.text = "+51";
                     ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
 
@@ -289,6 +283,12 @@ public class level4 : MonoBehaviour
                     {
                         score = score + 51;
                         winpuan.text = "";
+                        GameObject.Find("gameover").GetComponent<Text>().enabled = true;
+                        // "blm" records which level the result screen is showing, and "score4"
+                        // holds this level's score.
+                        PlayerPrefs.SetInt("blm", 4);
+                        PlayerPrefs.SetInt("score4", score);
+                        SceneManager.LoadScene("sonuc");
 
                         ok.GetComponent<Image>().fillAmount = 0;
                         yanlis.GetComponent<Image>().fillAmount = 0;

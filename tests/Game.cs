@@ -37,6 +37,21 @@ static class Game
             Program.Do(command);
     }
 
+    /// <summary>Opens a game from its button in mainmenu2 and runs its first frame.</summary>
+    public static void Open(string button)
+    {
+        Menu();
+        Do("tap " + button, "wait 0.02");
+    }
+
+    /// <summary>Runs frames until the scene loads, at most the 60 s of a game and a little.</summary>
+    public static void Until(string scene)
+    {
+        for (int frame = 0; frame < 3700 && Engine.scene != scene; frame++)
+            Engine.Frame();
+        Assert.Equal(scene, Engine.scene);
+    }
+
     public static T Get<T>(string name) where T : class => GameObject.Find(name)?.GetComponent<T>();
 
     public static string Text(string name) => Get<Text>(name).text;
