@@ -17,6 +17,10 @@ public static class Scenes
         Engine.scenes["Level2"] = Level2;
         Engine.scenes["Level3"] = Level3;
         Engine.scenes["Level4"] = Level4;
+        Engine.scenes["Level6"] = Level6;
+        Engine.scenes["Level7"] = Level7;
+        Engine.scenes["Level8"] = Level8;
+        Engine.scenes["Level9"] = Level9;
     }
 
     static void Mainmenu()
@@ -145,6 +149,79 @@ public static class Scenes
                 Set(game, item, Press(item, Handler(game, "buton" + item), stage, "alt"));
             }
         }
+    }
+
+    static void Level6()
+    {
+        level6 game = Make("level6").AddComponent<level6>();
+        Hud(game);
+        for (int n = 1; n <= 4; n++)
+        {
+            GameObject panel = Make("canpanel" + n, active: false);
+            Set(game, "canpanel" + n, panel);
+            Press("canbtn" + n, Handler(game, "can" + n + "btn"), panel);
+            Set(game, "canavarimg" + n, Enumerable.Range(0, 10).Select(k => Make("monster" + k, panel, "image", false)).ToArray());
+        }
+        game.altpanel2 = Make("altpanel2");
+        game.altikii = Enumerable.Range(0, 10).Select(k => Make("target" + k, game.altpanel2, "alt", false)).ToArray();
+    }
+
+    static void Level7()
+    {
+        level7 game = Make("level7").AddComponent<level7>();
+        Hud(game);
+        game.text = new Text[7];
+        for (int i = 0; i < 7; i++)
+        {
+            string name = "abcdefg"[i].ToString();
+            GameObject ball = Press(name, Handler(game, "buton" + (i + 1)), tag: "image", active: i < 5);
+            ball.transform.position = new Vector3(100 * i - 300, 0, 0);
+            ball.AddComponent<BoxCollider2D>();
+            balls move = ball.AddComponent<balls>();
+            move.velocidadMax = 2;
+            move.xMin = move.yMin = -300;
+            move.xMax = move.yMax = 300;
+            game.text[i] = Label("text" + i, ball);
+            Set(game, name, ball);
+        }
+        for (int n = 1; n <= 4; n++)
+            Make("wall" + n, tag: "image").AddComponent<BoxCollider2D>();
+    }
+
+    static void Level8()
+    {
+        level8 game = Make("Controller").AddComponent<level8>();
+        Hud(game);
+        game.image = new GameObject[3];
+        for (int i = 0; i < 3; i++)
+        {
+            GameObject tile = game.image[i] = Make(i == 0 ? "Image" : "Image (" + i + ")");
+            tile.AddComponent<BoxCollider2D>();
+            tile.AddComponent<Rigidbody2D>();
+            Labels(game, tile, "text" + (i + 1) + "1", "text" + (i + 1) + "2", "text" + (i + 1) + "3");
+            Set(game, "textorta" + (i + 1), new[] { "x", "+", "-" });
+        }
+        Labels(game, null, "usertxt");
+        Buttons(game, null, Enumerable.Range(0, 10).Select(k => "sayi" + k).Append("sayic").ToArray());
+        GameObject bottom = Make("altekran");
+        bottom.AddComponent<BoxCollider2D>();
+        bottom.AddComponent<altekran>().yanlis = game.yanlis.gameObject;
+    }
+
+    static void Level9()
+    {
+        level9 game = Make("level9").AddComponent<level9>();
+        Hud(game);
+        game.deger = new int[5];
+        game.texts = new Text[6];
+        for (int i = 0; i < 5; i++)
+        {
+            string name = "abcde"[i].ToString();
+            GameObject tile = Press(name + name, Handler(game, "button" + name), tag: "image");
+            Set(game, name + name, tile);
+            game.texts[i] = Label("texts" + i, tile);
+        }
+        game.texts[5] = Label("texts5");
     }
 
     /// <summary>

@@ -30,7 +30,7 @@ public class NewGamePlaySystem : MonoBehaviour
 
     }
     /// <summary>
-    /// This resets only the counters and active. The per-scene PlayerPrefs marks stay set.
+    /// This resets the counters, active and the per-scene PlayerPrefs marks.
     /// </summary>
     public void StartNewGame()
     {
@@ -39,14 +39,17 @@ public class NewGamePlaySystem : MonoBehaviour
         calculation = 0;
         visual = 0;
         active = null;
+        foreach (string scene in scenes)
+            PlayerPrefs.DeleteKey(scene);
         LoadNextGame();
     }
     public void LoadNextGame()
     {
+        active = null;
         // With ints, Random.Range excludes the upper bound, so the result is always a valid index
-        // into scenes.
+        // into scenes. Each scene is tried once, starting from this random pick.
         int randomNumber = Random.Range(0, scenes.Length);
-        for (int i = 0; i < scenes.Length; i++)
+        for (int i = 0; i < scenes.Length; i++, randomNumber = (randomNumber + 1) % scenes.Length)
         {
             if (!PlayerPrefs.HasKey(scenes[randomNumber]))
             {

@@ -528,7 +528,7 @@ public class level9 : MonoBehaviour
             {
                 aratoplam = c + a;
             }
-            if (!bb.activeInHierarchy)
+            if (!aa.activeInHierarchy)
             {
                 aratoplam = c + d;
             }

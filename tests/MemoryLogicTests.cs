@@ -63,16 +63,21 @@ public class MemoryLogicTests
         Assert.Equal(51, PlayerPrefs.GetInt("memory2score"));
     }
 
-    /// <summary>Taps the row of the shown stage that matches its target, or one that doesn't.</summary>
-    static void Level3Answer(bool right)
+    /// <summary>
+    /// Taps the row of the shown stage that matches its target, or one that doesn't; false when
+    /// every row matches.
+    /// </summary>
+    static bool Level3Answer(bool right)
     {
         level3yeni game = Game.Get<level3yeni>("level3yeni");
         int stage = game.bolum1.activeInHierarchy ? 1 : game.bolum2.activeInHierarchy ? 2 : 3;
         GameObject[][] shown = stage == 1 ? new[] { game.yuvarlak, game.altbir, game.altiki, game.altuc }
             : stage == 2 ? new[] { game.yuvarlak2, game.altbir2, game.altiki2, game.altuc2 }
             : new[] { game.yuvarlak3, game.altbir3, game.altiki3, game.altuc3 };
-        int row = Enumerable.Range(1, 3).First(r => shown[r].Select(c => c.activeInHierarchy).SequenceEqual(shown[0].Select(c => c.activeInHierarchy)) == right);
-        Game.Do("tap " + stage + row, "wait 1");
+        int row = Enumerable.Range(1, 3).FirstOrDefault(r => shown[r].Select(c => c.activeInHierarchy).SequenceEqual(shown[0].Select(c => c.activeInHierarchy)) == right);
+        if (row > 0)
+            Game.Do("tap " + stage + row, "wait 1");
+        return row > 0;
     }
 
     [Fact]
@@ -99,8 +104,13 @@ public class MemoryLogicTests
         Level3Answer(true);
         Assert.Equal("137", Game.Text("puan"));
         Assert.NotNull(GameObject.Find("bolum2"));
-        Level3Answer(false);
-        Assert.Equal("137", Game.Text("puan"));
+        string before = Game.Text("puan");
+        while (!Level3Answer(false))
+        {
+            Level3Answer(true);
+            before = Game.Text("puan");
+        }
+        Assert.Equal(before, Game.Text("puan"));
         Assert.NotNull(GameObject.Find("bolum2"));
     }
 
