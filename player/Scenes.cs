@@ -98,7 +98,7 @@ public static class Scenes
         for (int k = 0; k < 10; k++)
         {
             game.objectPool[k] = Make("picture" + k, tag: "image", active: false);
-            game.objectPool[k].AddComponent<Image>().sprite = new Sprite { name = "picture" + k };
+            game.objectPool[k].AddComponent<Image>().sprite = new Sprite();
         }
         for (int k = 0; k < 10; k++)
         {

@@ -121,10 +121,11 @@ public class MemoryLogicTests
     public void Level4PlayedRightStores204()
     {
         Game.Open("log2");
-        Game.Do(Level4Right[0].Select(item => "tap " + item).Append("wait 1").ToArray());
-        Assert.Equal("51", Game.Text("puan"));
-        foreach (string[] stage in Level4Right.Skip(1).Take(2))
-            Game.Do(stage.Select(item => "tap " + item).Append("wait 1").ToArray());
+        for (int n = 0; n < 3; n++)
+        {
+            Game.Do(Level4Right[n].Select(item => "tap " + item).Append("wait 1").ToArray());
+            Assert.Equal((51 * n + 51).ToString(), Game.Text("puan"));
+        }
         Game.Do(Level4Right[3].Select(item => "tap " + item).ToArray());
         Game.Until("sonuc");
         Assert.Equal("204g", Game.Text("lvl4t"));
