@@ -25,12 +25,10 @@ namespace UnityEngine
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
     }
 
-    /// <summary>Keeps only the angles it was made from.</summary>
+    /// <summary>No rotation is kept: nothing is drawn.</summary>
     public struct Quaternion
     {
-        public Vector3 eulerAngles;
-
-        public static Quaternion Euler(float x, float y, float z) => new Quaternion { eulerAngles = new Vector3(x, y, z) };
+        public static Quaternion Euler(float x, float y, float z) => new Quaternion();
     }
 
     public struct Color
