@@ -108,8 +108,9 @@ public class level6 : MonoBehaviour
 
         if (dgr)
         {
-            // The point value and the next stage both depend on the score from before this answer.
-            // With 102 points, +17 makes 119, and the next round uses the three-monster stage.
+            // The point value depends on the score from before this answer, and the next round is
+            // dealt for the score after it: with 102 points, +17 makes 119, and the next round uses
+            // the three-monster stage.
             if (score<118)
             {
             // Play() is called on every frame while the fill animates, so the sound restarts each
@@ -125,7 +126,7 @@ public class level6 : MonoBehaviour
                     score += 17;
                     winpuan.text = string.Empty;
 
-                    seviye1();
+                    if (score<118) seviye1(); else seviye2();
                 }
             }
             else if (score<298)
@@ -139,7 +140,7 @@ public class level6 : MonoBehaviour
                     score += 20;
                     winpuan.text = string.Empty;
 
-                    seviye2();
+                    if (score<298) seviye2(); else seviye3();
                 }
             }
             else

@@ -40,15 +40,17 @@ public class VisualCalculationTests
     public void Level6ShowsMoreMonstersAsTheScoreGrows()
     {
         Game.Open("vis1");
-        foreach ((int from, int monsters) in new[] { (118, 3), (298, 4) })
+        foreach ((int from, int monsters, int points) in new[] { (118, 3, 20), (298, 4, 23) })
         {
             while (Score < from)
             {
                 Assert.Equal(monsters - 1, GameObject.FindGameObjectsWithTag("image").Length);
                 Assert.True(Level6Answer(true));
             }
-            Assert.True(Level6Answer(true));
             Assert.Equal(monsters, GameObject.FindGameObjectsWithTag("image").Length);
+            int score = Score;
+            Assert.True(Level6Answer(true));
+            Assert.Equal(score + points, Score);
         }
     }
 
