@@ -1,6 +1,6 @@
 // Stand-in for the push-notification SDK (namespace OneSignalPush). No notifications are sent or
 // received: it records the app id, the opened-notification handler and the in-focus display
-// option, and hands an opened notification to that handler.
+// option.
 namespace OneSignalPush
 {
     public class OSNotificationOpenedResult
@@ -14,18 +14,14 @@ namespace OneSignalPush
         public enum OSInFocusDisplayOption
         {
             None,
-            InAppAlert,
             Notification
         }
 
-        public static OSInFocusDisplayOption inFocusDisplayType = OSInFocusDisplayOption.InAppAlert;
+        public static OSInFocusDisplayOption inFocusDisplayType;
         public static string appId;
         public static NotificationOpened opened;
 
         public static Init StartInit(string appId) => new Init(appId);
-
-        /// <summary>What the push service does when the user opens a notification.</summary>
-        public static void Open(OSNotificationOpenedResult result) => opened?.Invoke(result);
 
         /// <summary>Collects the settings and registers them at EndInit.</summary>
         public class Init
