@@ -108,7 +108,7 @@ public class Gamecontroller : MonoBehaviour {
 
 				Debug.Log ("dogru");
                 winpuan.text = "34";
-                GameObject.Find("ok").GetComponent<AudioSource>().Play();
+                if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
                 // Adding 2*deltaTime per frame fills the bar in about half a second.
                 // Image.fillAmount clamps at 1, which is what lets the exact ==1 test succeed.
                 ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
@@ -157,7 +157,7 @@ public class Gamecontroller : MonoBehaviour {
 				{
 					Player.GetComponent<BoxCollider2D>().enabled = false;
 				}
-                GameObject.Find("ok").GetComponent<AudioSource>().Play();
+                if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
                 Debug.Log ("dogru");
                 winpuan.text = "45";
 
@@ -205,7 +205,7 @@ public class Gamecontroller : MonoBehaviour {
 
 
 				Debug.Log ("dogru");
-                GameObject.Find("ok").GetComponent<AudioSource>().Play();
+                if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
                 winpuan.text = "55";
                 ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
 

@@ -88,14 +88,14 @@ public class level2 : MonoBehaviour
                 if (!objectPool2[currentIndex6].activeInHierarchy)
                 {
                     winpuan.text = "+" + 51;
-                    GameObject.Find("ok").GetComponent<AudioSource>().Play();
+                    if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
                     // This adds 2 × deltaTime per frame, so the tick fills in about half a second
                     // (at 60 fps, 0.033 per frame takes about 30 frames). Image clamps fillAmount
                     // to 1, which is what lets the exact equality test below ever become true.
                     ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
 
-                    // The point is awarded only once the fill is complete. Until then, each frame
-                    // repeats the sound and the "+51" text without scoring.
+                    // The point is awarded only once the fill is complete; the sound plays on its
+                    // first frame. Until then, each frame repeats the "+51" text without scoring.
                     if (ok.GetComponent<Image>().fillAmount == 1)
                     {
                         dogrusayisi = dogrusayisi + 1;
@@ -140,7 +140,7 @@ public class level2 : MonoBehaviour
                 if (!objectPool2[currentIndex7].activeInHierarchy)
                 {
                     winpuan.text = "+" + 51;
-                    GameObject.Find("ok").GetComponent<AudioSource>().Play();
+                    if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
                     ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
                     if (ok.GetComponent<Image>().fillAmount == 1)
                     {
@@ -181,7 +181,7 @@ public class level2 : MonoBehaviour
                 if (!objectPool2[currentIndex8].activeInHierarchy)
                 {
                     winpuan.text = "+" + 51;
-                    GameObject.Find("ok").GetComponent<AudioSource>().Play();
+                    if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
                     ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
                     if (ok.GetComponent<Image>().fillAmount == 1)
                     {
@@ -221,7 +221,7 @@ public class level2 : MonoBehaviour
                 if (!objectPool2[currentIndex9].activeInHierarchy)
                 {
                     winpuan.text = "+" + 51;
-                    GameObject.Find("ok").GetComponent<AudioSource>().Play();
+                    if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
                     ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
                     if (ok.GetComponent<Image>().fillAmount == 1)
                     {
@@ -260,7 +260,7 @@ public class level2 : MonoBehaviour
                 if (!objectPool2[currentIndex10].activeInHierarchy)
                 {
                     winpuan.text = "+" + 51;
-                    GameObject.Find("ok").GetComponent<AudioSource>().Play();
+                    if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
                     ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
                     if (ok.GetComponent<Image>().fillAmount == 1)
                     {
@@ -333,8 +333,8 @@ public class level2 : MonoBehaviour
         secim = GameObject.FindGameObjectsWithTag("image");
 
 
-        int rndIndex9 = UnityEngine.Random.Range(0, objectPool.Length);
-        rndIndex9 = currentIndexs;
+        int rndIndex9 = UnityEngine.Random.Range(0, secim.Length);
+        currentIndexs = rndIndex9;
 
         // With any duplicate index, fewer than five pictures would be visible, so the whole draw
         // is repeated.

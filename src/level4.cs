@@ -84,13 +84,14 @@ public class level4 : MonoBehaviour
 
 
         }
-        // A stage is judged when the "alt" count hits its target; the blmNN references that must
-        // still be active decide right or wrong. Here one "alt" must remain, and it must be blm12.
+        // A stage is judged once the "alt" count falls to its target; the blmNN references that
+        // must still be active decide right or wrong. Here one "alt" must remain, and it must be
+        // blm12.
         if (bir == true)
         {
             int altSayisi = GameObject.FindGameObjectsWithTag("alt").Length;
 
-            if (altSayisi == 1)
+            if (altSayisi <= 1)
             {
                 if (blm12.activeInHierarchy == true)
                 {
@@ -156,8 +157,9 @@ public class level4 : MonoBehaviour
             bir = false;
             int altSayisi = GameObject.FindGameObjectsWithTag("alt").Length;
 
-            // Stage two is judged at two remaining "alt" objects, which must be blm23 and blm24.
-            if (altSayisi == 2)
+            // Stage two is judged at two or fewer remaining "alt" objects, which must be blm23 and
+            // blm24.
+            if (altSayisi <= 2)
             {
                 if (blm23.activeInHierarchy == true && blm24.activeInHierarchy == true)
                 {
@@ -211,9 +213,9 @@ public class level4 : MonoBehaviour
             iki = false;
             int altSayisi = GameObject.FindGameObjectsWithTag("alt").Length;
 
-            // Stage three is judged at three remaining "alt" objects, which must be blm31, blm33
-            // and blm34.
-            if (altSayisi == 3)
+            // Stage three is judged at three or fewer remaining "alt" objects, which must be
+            // blm31, blm33 and blm34.
+            if (altSayisi <= 3)
             {
                 if (blm31.activeInHierarchy == true && blm33.activeInHierarchy == true && blm34.activeInHierarchy == true)
                 {
@@ -268,8 +270,9 @@ public class level4 : MonoBehaviour
             uc = false;
             int altSayisi = GameObject.FindGameObjectsWithTag("alt").Length;
 
-            // Stage four is judged at two remaining "alt" objects, which must be blm41 and blm44.
-            if (altSayisi == 2)
+            // Stage four is judged at two or fewer remaining "alt" objects, which must be blm41
+            // and blm44.
+            if (altSayisi <= 2)
             {
                 if (blm41.activeInHierarchy == true && blm44.activeInHierarchy == true)
                 {

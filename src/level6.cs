@@ -113,9 +113,7 @@ public class level6 : MonoBehaviour
             // the three-monster stage.
             if (score<118)
             {
-            // Play() is called on every frame while the fill animates, so the sound restarts each
-            // frame.
-            GameObject.Find("ok").GetComponent<AudioSource>().Play();
+            if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
                 winpuan.text = "+17";
                 ok.GetComponent<Image>().fillAmount += 2f * Time.deltaTime;
                 // Exact equality works only because Image.fillAmount clamps to 1. At 2 per second
@@ -131,7 +129,7 @@ public class level6 : MonoBehaviour
             }
             else if (score<298)
             {
-                GameObject.Find("ok").GetComponent<AudioSource>().Play();
+                if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
                 winpuan.text = "+20";
                 ok.GetComponent<Image>().fillAmount += 2f * Time.deltaTime;
                 if (ok.GetComponent<Image>().fillAmount == 1)
@@ -146,7 +144,7 @@ public class level6 : MonoBehaviour
             else
             {
                 winpuan.text = "+23";
-                GameObject.Find("ok").GetComponent<AudioSource>().Play();
+                if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
                 ok.GetComponent<Image>().fillAmount += 2f * Time.deltaTime;
                 if (ok.GetComponent<Image>().fillAmount == 1)
                 {

@@ -63,7 +63,7 @@ public class level7 : MonoBehaviour
 
         if (dogru)
         {
-            GameObject.Find("ok").GetComponent<AudioSource>().Play();
+            if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
             ok.GetComponent<Image>().fillAmount += 2f * Time.deltaTime;
             // Exact equality works only because fillAmount clamps to 1, after about half a second.
             if (ok.GetComponent<Image>().fillAmount == 1)

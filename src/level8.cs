@@ -271,7 +271,7 @@ public class level8 : MonoBehaviour
         {
             winpuan.text = "+10";
             image[0].SetActive(false);
-            GameObject.Find("ok").GetComponent<AudioSource>().Play();
+            if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
             // The check mark fills over about half a second (2 per second); the point and the next
             // problem come only once it is full.
             ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
@@ -296,7 +296,7 @@ public class level8 : MonoBehaviour
             winpuan.text = "+20";
             Debug.Log("doğru");
             image[1].SetActive(false);
-            GameObject.Find("ok").GetComponent<AudioSource>().Play();
+            if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
 
             ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
 
@@ -315,7 +315,7 @@ public class level8 : MonoBehaviour
             winpuan.text = "+30";
             Debug.Log("doğru");
             image[2].SetActive(false);
-            GameObject.Find("ok").GetComponent<AudioSource>().Play();
+            if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
 
             ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
 

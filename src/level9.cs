@@ -311,7 +311,7 @@ public class level9 : MonoBehaviour
 
 
 
-            GameObject.Find("ok").GetComponent<AudioSource>().Play();
+            if (ok.GetComponent<UnityEngine.UI.Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
 
             ok.GetComponent<UnityEngine.UI.Image>().fillAmount += 2 * Time.deltaTime;
 

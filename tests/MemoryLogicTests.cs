@@ -51,8 +51,9 @@ public class MemoryLogicTests
         Game.Open("mem2");
         for (int round = 0; round < 2; round++)
         {
-            string asked = GameObject.FindGameObjectsWithTag("image")[0].name.Replace("picture", "Image");
+            string[] shown = GameObject.FindGameObjectsWithTag("image").Select(picture => picture.name).ToArray();
             Game.Do("leave gecis panel");
+            string asked = shown.Except(GameObject.FindGameObjectsWithTag("image").Select(picture => picture.name)).Single().Replace("picture", "Image");
             Assert.Equal(5, GameObject.FindGameObjectsWithTag("alt").Length);
             Game.Do("tap " + (round == 0 ? asked : GameObject.FindGameObjectsWithTag("alt").First(option => option.name != asked).name), "wait 1");
             Assert.Equal("51", Game.Text("puan"));
@@ -146,5 +147,14 @@ public class MemoryLogicTests
         Game.Do(Level4Wrong[3].Select(item => "tap " + item).ToArray());
         Game.Until("sonuc");
         Assert.Equal("51g", Game.Text("lvl4t"));
+    }
+
+    [Fact]
+    public void Level4TapDuringTheFeedbackStillEndsTheStage()
+    {
+        Game.Open("log2");
+        Game.Do(Level4Right[0].Select(item => "tap " + item).Concat(new[] { "wait 0.2", "tap Image (4)", "wait 1" }).ToArray());
+        Assert.NotNull(GameObject.Find("bolum2"));
+        Assert.Equal("0", Game.Text("puan"));
     }
 }
