@@ -31,8 +31,7 @@ public class mainmenu1 : MonoBehaviour
     private void Update()
     {
         // PlayerPrefs is polled, and objects are searched by tag and by name, on every frame.
-        int gate = PlayerPrefs.GetInt("buy");
-        if (gate == 1)
+        if (PlayerPrefs.GetInt("buy") == 1)
         {
             // FindGameObjectsWithTag returns active objects only, so panels hidden here are not
             // found again in the loop below.
