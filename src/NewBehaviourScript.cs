@@ -55,9 +55,9 @@ public class NewBehaviourScript : MonoBehaviour
 
         // GetInt returns 0 when the key is missing. No case matches 0, so only the interstitial
         // below runs.
-        int gate = PlayerPrefs.GetInt("blm");
+        int blm = PlayerPrefs.GetInt("blm");
         // The cases are separate ifs, but one value can match only one of them.
-        if (gate == 1)
+        if (blm == 1)
         {
             panel[0].SetActive(true);
             panel[1].SetActive(false);
@@ -89,7 +89,7 @@ public class NewBehaviourScript : MonoBehaviour
 
         }
 
-        if (gate == 2)
+        if (blm == 2)
         {
             panel[1].SetActive(true);
             panel[0].SetActive(false);
@@ -113,7 +113,7 @@ public class NewBehaviourScript : MonoBehaviour
             NewGamePlaySystem.instance.LoadNextGame();
 
         }
-        if (gate == 3)
+        if (blm == 3)
         {
             panel[2].SetActive(true);
             panel[1].SetActive(false);
@@ -137,7 +137,7 @@ public class NewBehaviourScript : MonoBehaviour
             NewGamePlaySystem.instance.LoadNextGame();
 
         }
-        if (gate == 4)
+        if (blm == 4)
         {
             panel[3].SetActive(true);
             panel[1].SetActive(false);
@@ -159,7 +159,7 @@ public class NewBehaviourScript : MonoBehaviour
             NewGamePlaySystem.instance.LoadNextGame();
 
         }
-        if (gate == 5)
+        if (blm == 5)
         {
             panel[4].SetActive(true);
             panel[1].SetActive(false);
@@ -184,7 +184,7 @@ public class NewBehaviourScript : MonoBehaviour
             NewGamePlaySystem.instance.LoadNextGame();
 
         }
-        if (gate == 6)
+        if (blm == 6)
         {
             panel[5].SetActive(true);
             panel[1].SetActive(false);
@@ -207,7 +207,7 @@ public class NewBehaviourScript : MonoBehaviour
             NewGamePlaySystem.instance.LoadNextGame();
 
         }
-        if (gate == 7)
+        if (blm == 7)
         {
             panel[6].SetActive(true);
             panel[1].SetActive(false);
@@ -230,7 +230,7 @@ public class NewBehaviourScript : MonoBehaviour
             NewGamePlaySystem.instance.LoadNextGame();
 
         }
-        if (gate == 8)
+        if (blm == 8)
         {
             panel[7].SetActive(true);
             panel[1].SetActive(false);
@@ -255,7 +255,7 @@ public class NewBehaviourScript : MonoBehaviour
             NewGamePlaySystem.instance.LoadNextGame();
 
         }
-        if (gate == 9)
+        if (blm == 9)
         {
             panel[8].SetActive(true);
             panel[1].SetActive(false);
