@@ -333,8 +333,7 @@ public class level2 : MonoBehaviour
         secim = GameObject.FindGameObjectsWithTag("image");
 
 
-        int rndIndex9 = UnityEngine.Random.Range(0, secim.Length);
-        currentIndexs = rndIndex9;
+        currentIndexs = UnityEngine.Random.Range(0, secim.Length);
 
         // With any duplicate index, fewer than five pictures would be visible, so the whole draw
         // is repeated.
