@@ -304,20 +304,20 @@ public class level9 : MonoBehaviour
             
             // Tagged tiles are pushed right every frame while the result shows, as a slide-off
             // animation.
-            GameObject[] Image = GameObject.FindGameObjectsWithTag("image");
-            foreach (GameObject a in Image)
-                a.transform.Translate(10 * Vector3.right);
+            GameObject[] images = GameObject.FindGameObjectsWithTag("image");
+            foreach (GameObject image in images)
+                image.transform.Translate(10 * Vector3.right);
 
 
 
 
-            if (ok.GetComponent<UnityEngine.UI.Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
+            if (ok.GetComponent<Image>().fillAmount == 0) GameObject.Find("ok").GetComponent<AudioSource>().Play();
 
-            ok.GetComponent<UnityEngine.UI.Image>().fillAmount += 2 * Time.deltaTime;
+            ok.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
 
             // Points and the next puzzle wait for the check fill to reach 1, which Image clamps to
             // exactly 1.
-            if (ok.GetComponent<UnityEngine.UI.Image>().fillAmount == 1)
+            if (ok.GetComponent<Image>().fillAmount == 1)
             {
                 dogrusayisi = dogrusayisi + 1;
 
@@ -349,15 +349,15 @@ public class level9 : MonoBehaviour
         {
 
 
-            GameObject[] Image = GameObject.FindGameObjectsWithTag("image");
-            foreach (GameObject a in Image)
-                a.transform.Translate(10 * Vector3.right);
+            GameObject[] images = GameObject.FindGameObjectsWithTag("image");
+            foreach (GameObject image in images)
+                image.transform.Translate(10 * Vector3.right);
 
 
 
-            yanlis.GetComponent<UnityEngine.UI.Image>().fillAmount += 2 * Time.deltaTime;
+            yanlis.GetComponent<Image>().fillAmount += 2 * Time.deltaTime;
 
-            if (yanlis.GetComponent<UnityEngine.UI.Image>().fillAmount == 1)
+            if (yanlis.GetComponent<Image>().fillAmount == 1)
             {
                
 
